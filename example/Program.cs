@@ -21,14 +21,15 @@ Engine.Frame(0.02f);
 Console.WriteLine($"CenterOfMass: {vc.centerOfMass} {body.centerOfMass} {vc.vehicleNRigidbody.centerOfMass}");
 
 var curve = new AnimationCurve(new Keyframe(0, 135), new Keyframe(200, -135));
+var needles = Enum.GetValues<ClockType>().Select(_ => new GameObject().transform).ToArray();
 foreach (var type in Enum.GetValues<ClockType>())
 {
-    Engine.Awake(new GameObject().AddComponent<Clock>().Set("clockType", type).Set("vehicleTransform", car.transform).Set("valueCurve", curve));
+    Engine.Awake(new GameObject().AddComponent<Clock>().Set("clockType", type).Set("vehicleTransform", car.transform).Set("valueCurve", curve).Set("pointer", needles[(int)type]));
 }
 var (speed, force) = (limiter.module.speedClock, vc.rpmClock);
 speed.UpdatePointer(100);
 force.UpdatePointer(0.05f);
-Console.WriteLine($"Clock: speed {speed.Value} at {speed.transform.localEulerAngles.z}, force {force.Value} at {force.transform.localEulerAngles.z}");
+Console.WriteLine($"Clock: speed {speed.Value} at {needles[0].localEulerAngles.z}, force {force.Value} at {needles[1].localEulerAngles.z}");
 
 var before = body.isKinematic;
 car.AddComponent<DisablePhysicsForTime>().Disable(1);

@@ -58,9 +58,9 @@ public class Clock : MonoBehaviour
         
         Value = value;
         // Only the local Z angle comes from the curve; X and Y stay unchanged.
-        transform.localEulerAngles = new Vector3(
-            transform.localEulerAngles.x, 
-            transform.localEulerAngles.y, 
+        pointer.localEulerAngles = new Vector3(
+            pointer.localEulerAngles.x, 
+            pointer.localEulerAngles.y, 
             valueCurve.Evaluate(value));
     }
 }
